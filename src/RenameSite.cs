@@ -83,6 +83,7 @@ namespace FavWonder
 			this.Name = "RenameSite";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Rename Site";
+			this.Load += new System.EventHandler(this.RenameSite_Load);
 			this.Closed += new System.EventHandler(this.RenameSite_Closed);
 			this.ResumeLayout(false);
 

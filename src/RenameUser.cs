@@ -83,6 +83,7 @@ namespace FavWonder
 			this.Name = "RenameUser";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Rename User";
+			this.Load += new System.EventHandler(this.RenameSite_Load);
 			this.Closed += new System.EventHandler(this.RenameSite_Closed);
 			this.ResumeLayout(false);
 
