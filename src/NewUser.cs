@@ -115,8 +115,11 @@ namespace FavWonder
 
 		private void NewUser_Closed(object sender, System.EventArgs e)
 		{
-            // Reads the box again on close, so NewUserName holds its final text.
+            // Reads the box again on close, so NewUserName holds its final text. The dialog's
+            // result stays as the close left it.
+            DialogResult result = this.DialogResult;
             this.NUOK_butt_Click(sender, new System.EventArgs());
+            this.DialogResult = result;
 		}
 		private void NewUser_Load(object sender, System.EventArgs e)
 		{

@@ -106,13 +106,13 @@ namespace FavWonder
 			this.DialogResult = DialogResult.OK;
 		}
 		/// <summary>
-		/// Same steps without event arguments, so the Closed handler can call it.
+		/// Copies the box without event arguments, so the Closed handler can call it. The dialog's
+		/// result stays as the close left it.
 		/// </summary>
 		private void RenameConfirm_btn_Click()
 		{
 			// pass variables
 			NewName = name_textBox3.Text;
-			this.DialogResult = DialogResult.OK;
 		}
 
 		private void RenameCat_Closed(object sender, System.EventArgs e)

@@ -113,7 +113,6 @@ namespace FavWonder
 		{
 			// pass variables
 			NewName = name_textBox3.Text;
-            this.DialogResult = DialogResult.OK;
 		}
 		private void RenameSite_Load(object sender, System.EventArgs e)
 		{

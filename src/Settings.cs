@@ -73,10 +73,11 @@ namespace FavWonder
 		{
 			try
 			{
-                StreamReader s = new StreamReader(fileName);
-				XmlSerializer serializer = new XmlSerializer(typeof(Settings));
-                sett = (Settings) serializer.Deserialize(s);
-                s.Close();
+				using(StreamReader s = new StreamReader(fileName))
+				{
+					XmlSerializer serializer = new XmlSerializer(typeof(Settings));
+					sett = (Settings) serializer.Deserialize(s);
+				}
 				return sett;
 			}
 			catch(FileNotFoundException)

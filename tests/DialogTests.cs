@@ -17,12 +17,11 @@ namespace FavWonder.Tests
 
 		/// <summary>
 		/// Shows the dialog modally and lets the step work its box and button once it is up. A
-		/// message box it raises is read and closed. Returns the DialogResult right after the
-		/// step; a dialog still open then is closed.
+		/// message box it raises is read and closed; a dialog still open after the step is closed.
+		/// Returns what ShowDialog hands the host.
 		/// </summary>
 		DialogResult Work(Form dialog, Action<TextBox, Button> step)
 		{
-			DialogResult result = DialogResult.None;
 			messages.Clear();
 			Timer timer = new Timer();
 			timer.Interval = 100;
@@ -39,12 +38,11 @@ namespace FavWonder.Tests
 			dialog.Shown += delegate
 			{
 				step(Find<TextBox>(dialog), Find<Button>(dialog));
-				result = dialog.DialogResult;
-				if(result == DialogResult.None)
+				if(dialog.DialogResult == DialogResult.None)
 					dialog.Close();
 			};
 			timer.Start();
-			dialog.ShowDialog();
+			DialogResult result = dialog.ShowDialog();
 			timer.Dispose();
 			dialog.Dispose();
 			return result;
@@ -112,6 +110,18 @@ namespace FavWonder.Tests
 			Assert.AreEqual(DialogResult.OK, result);
 		}
 
+		[Test]
+		public void NewUserClosedIsCancel()
+		{
+			NewUser dialog = new NewUser();
+			Assert.AreEqual(DialogResult.Cancel, Work(dialog, delegate(TextBox box, Button ok)
+			{
+				box.Text = "Dee";
+				dialog.Close();
+			}));
+			Assert.AreEqual("Dee", dialog.NewUserName);
+		}
+
 		/// <summary>
 		/// The three rename dialogs have the same members; only RenameCat keeps its control box.
 		/// </summary>
@@ -139,14 +149,15 @@ namespace FavWonder.Tests
 		[TestCase(typeof(RenameUser))]
 		[TestCase(typeof(RenameCat))]
 		[TestCase(typeof(RenameSite))]
-		public void RenameClosedHandsBackTheBox(Type type)
+		public void RenameClosedHandsBackTheBoxAsCancel(Type type)
 		{
 			Form dialog = Rename(type, "Old");
-			Work(dialog, delegate(TextBox box, Button ok)
+			DialogResult result = Work(dialog, delegate(TextBox box, Button ok)
 			{
 				box.Text = "Closed";
 				dialog.Close();
 			});
+			Assert.AreEqual(DialogResult.Cancel, result);
 			Assert.AreEqual("Closed", NewName(dialog));
 		}
 
