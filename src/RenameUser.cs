@@ -83,8 +83,8 @@ namespace FavWonder
 			this.Name = "RenameUser";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Rename User";
-			this.Load += new System.EventHandler(this.RenameSite_Load);
-			this.Closed += new System.EventHandler(this.RenameSite_Closed);
+			this.Load += new System.EventHandler(this.RenameUser_Load);
+			this.Closed += new System.EventHandler(this.RenameUser_Closed);
 			this.ResumeLayout(false);
 
 		}
@@ -114,16 +114,15 @@ namespace FavWonder
 			// pass variables
 			NewName = name_textBox3.Text;
 		}
-		private void RenameSite_Load(object sender, System.EventArgs e)
+		private void RenameUser_Load(object sender, System.EventArgs e)
 		{
 			this.ControlBox = false;
 		}
 
 		/// <summary>
-		/// Wired to Closed despite its name. It copies the box into NewName however the dialog was
-		/// closed.
+		/// Copies the box into NewName however the dialog was closed.
 		/// </summary>
-		private void RenameSite_Closed(object sender, System.EventArgs e)
+		private void RenameUser_Closed(object sender, System.EventArgs e)
 		{
 			this.RenameConfirm_btn_Click();
 		}
